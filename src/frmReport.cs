@@ -766,8 +766,8 @@ namespace ReadCsv_Report1
            iTextSharp.text.pdf.BaseFont.TIMES_ROMAN,
            iTextSharp.text.pdf.BaseFont.CP1252,
            iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
-            Font FONTName = new Font(bf, 9, iTextSharp.text.Font.BOLD, new iTextSharp.text.Color(125, 0, 0));
-            Font FONTDATA = new Font(sData, 9, iTextSharp.text.Font.BOLD, new iTextSharp.text.Color(0, 0, 128));
+            Font FONTName = new Font(bf, 9, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(125, 0, 0));
+            Font FONTDATA = new Font(sData, 9, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 128));
 
             // Stops one row short so the last row can be set apart below. With the 11 rows built
             // by the exports, WELD NO. through HIGH PLS (S) come first, then the gap, then LOW PLS
@@ -852,13 +852,13 @@ namespace ReadCsv_Report1
             iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell();
 
             BaseFont bf = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
-            Font FONTName = new Font(bf, 9, iTextSharp.text.Font.BOLD, new iTextSharp.text.Color(125, 0, 0));
+            Font FONTName = new Font(bf, 9, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(125, 0, 0));
             iTextSharp.text.pdf.BaseFont sData =
            iTextSharp.text.pdf.BaseFont.CreateFont(
            iTextSharp.text.pdf.BaseFont.TIMES_ROMAN,
            iTextSharp.text.pdf.BaseFont.CP1252,
            iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
-            Font FONTDATA = new Font(sData, 9, iTextSharp.text.Font.BOLD, new iTextSharp.text.Color(108, 0, 108));
+            Font FONTDATA = new Font(sData, 9, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(108, 0, 108));
 
             cell = new iTextSharp.text.pdf.PdfPCell(new Phrase("CUSTOMER NAME :", FONTName));
             cell.Border = 0;
@@ -938,7 +938,7 @@ namespace ReadCsv_Report1
 
                     // Style 1 is Font.BOLD.
                     Font FONTContent = new Font(bFont, 9, 1,
-                    new iTextSharp.text.Color(125, 0, 0));
+                    new iTextSharp.text.BaseColor(125, 0, 0));
 
                     Paragraph p6 = new Paragraph();
                     p6.Alignment = Element.ALIGN_LEFT;
@@ -963,7 +963,7 @@ iTextSharp.text.pdf.BaseFont.CP1252,
 iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                     Font FONTResumeHeadingCP = new Font(bfResumeHeadingCopyright, 9, 1,
-                    new iTextSharp.text.Color(108, 0, 108));
+                    new iTextSharp.text.BaseColor(108, 0, 108));
 
                     DataTable data = new DataTable();
                     data = new DataTable();
@@ -1002,11 +1002,11 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         Font orbitalFONT;
                         if (csvformat == 1)
                         {
-                            orbitalFONT = new Font(orbitalData, 16, 1, iTextSharp.text.Color.GRAY);
+                            orbitalFONT = new Font(orbitalData, 16, 1, iTextSharp.text.BaseColor.Gray);
                         }
                         else
                         {
-                            orbitalFONT = new Font(orbitalData, 15, 1, iTextSharp.text.Color.GRAY);
+                            orbitalFONT = new Font(orbitalData, 15, 1, iTextSharp.text.BaseColor.Gray);
                         }
 
                         PdfPTable table1 = new PdfPTable(2);
@@ -1194,7 +1194,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         table4.HorizontalAlignment = 2;
                         iTextSharp.text.pdf.BaseFont bfResumeHeading = iTextSharp.text.pdf.BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
                         Font FONTResumeHeading = new Font(bfResumeHeading, 9, 1,
-                        new iTextSharp.text.Color(128, 0, 0));
+                        new iTextSharp.text.BaseColor(128, 0, 0));
                         for (int j = 0; j < dtblTable.Columns.Count; j++)
                         {
                             cell = new PdfPCell();
@@ -1210,7 +1210,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                      iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                         Font FONTResumeBody = new Font(bfResumeBody, 9, 1,
-                        new iTextSharp.text.Color(17, 68, 17));
+                        new iTextSharp.text.BaseColor(17, 68, 17));
 
                         for (int j = 0; j < dtblTable.Rows.Count; j++)
                         {
@@ -1283,12 +1283,12 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         document.Add(new Chunk("APPROVED BY :"));
                         document.Add(new Chunk("\n\n"));
 
-                        document.Add(new Chunk(new LineSeparator(1.0F, 100.0F, iTextSharp.text.Color.RED,
+                        document.Add(new Chunk(new LineSeparator(1.0F, 100.0F, iTextSharp.text.BaseColor.Red,
             Element.ALIGN_LEFT, -5)));
 
                         document.Add(new Chunk("\n\n"));
 
-                        document.Add(new Chunk(new LineSeparator(1.0F, 100.0F, iTextSharp.text.Color.BLUE,
+                        document.Add(new Chunk(new LineSeparator(1.0F, 100.0F, iTextSharp.text.BaseColor.Blue,
             Element.ALIGN_LEFT, -7)));
 
                         // Two blocks share a page: after the 1st, 3rd, 5th... printed block two
@@ -1352,7 +1352,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
    iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                     Font FONTContent = new Font(bFont, 9, 1,
-                    new iTextSharp.text.Color(125, 0, 0));
+                    new iTextSharp.text.BaseColor(125, 0, 0));
 
                     Paragraph p6 = new Paragraph();
                     p6.Alignment = Element.ALIGN_LEFT;
@@ -1377,7 +1377,7 @@ iTextSharp.text.pdf.BaseFont.CP1252,
 iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                     Font FONTResumeHeadingCP = new Font(bfResumeHeadingCopyright, 9, 1,
-                    new iTextSharp.text.Color(108, 0, 108));
+                    new iTextSharp.text.BaseColor(108, 0, 108));
 
                     DataTable data = new DataTable();
                     data = new DataTable();
@@ -1424,11 +1424,11 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         Font orbitalFONT;
                         if (csvformat == 1)
                         {
-                            orbitalFONT = new Font(orbitalData, 16, 1, iTextSharp.text.Color.GRAY);
+                            orbitalFONT = new Font(orbitalData, 16, 1, iTextSharp.text.BaseColor.Gray);
                         }
                         else
                         {
-                            orbitalFONT = new Font(orbitalData, 15, 1, iTextSharp.text.Color.GRAY);
+                            orbitalFONT = new Font(orbitalData, 15, 1, iTextSharp.text.BaseColor.Gray);
                         }
 
                         PdfPTable table1 = new PdfPTable(2);
@@ -1603,7 +1603,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         table4.HorizontalAlignment = 2;
                         iTextSharp.text.pdf.BaseFont bfResumeHeading = iTextSharp.text.pdf.BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
                         Font FONTResumeHeading = new Font(bfResumeHeading, 9, 1,
-                        new iTextSharp.text.Color(128, 0, 0));
+                        new iTextSharp.text.BaseColor(128, 0, 0));
                         for (int j = 0; j < dtblTable.Columns.Count; j++)
                         {
                             cell = new PdfPCell();
@@ -1618,7 +1618,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                      iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                         Font FONTResumeBody = new Font(bfResumeBody, 9, 1,
-                        new iTextSharp.text.Color(17, 68, 17));
+                        new iTextSharp.text.BaseColor(17, 68, 17));
 
                         for (int j = 0; j < dtblTable.Rows.Count; j++)
                         {
@@ -1687,12 +1687,12 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         document.Add(new Chunk("APPROVED BY :"));
                         document.Add(new Chunk("\n\n"));
 
-                        document.Add(new Chunk(new LineSeparator(1.0F, 100.0F, iTextSharp.text.Color.RED,
+                        document.Add(new Chunk(new LineSeparator(1.0F, 100.0F, iTextSharp.text.BaseColor.Red,
             Element.ALIGN_LEFT, -5)));
 
                         document.Add(new Chunk("\n\n"));
 
-                        document.Add(new Chunk(new LineSeparator(1.0F, 100.0F, iTextSharp.text.Color.BLUE,
+                        document.Add(new Chunk(new LineSeparator(1.0F, 100.0F, iTextSharp.text.BaseColor.Blue,
             Element.ALIGN_LEFT, -7)));
 
                         if (reportCount % 2 == 0)
@@ -1747,7 +1747,7 @@ iTextSharp.text.pdf.BaseFont.CP1252,
 iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                     Font FONTContent = new Font(bFont, 9, 1,
-                    new iTextSharp.text.Color(125, 0, 0));
+                    new iTextSharp.text.BaseColor(125, 0, 0));
 
                     Paragraph p6 = new Paragraph();
                     p6.Alignment = Element.ALIGN_LEFT;
@@ -1773,7 +1773,7 @@ iTextSharp.text.pdf.BaseFont.CP1252,
 iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                     Font FONTResumeHeadingCP = new Font(bfResumeHeadingCopyright, 9, 2,
-                    new iTextSharp.text.Color(108, 0, 108));
+                    new iTextSharp.text.BaseColor(108, 0, 108));
 
                     table.HorizontalAlignment = 0;
                     p6.Add(table);
@@ -1786,7 +1786,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                      iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                     Font orbitalFONT = new Font(orbitalData, 16, 1,
-                    iTextSharp.text.Color.GRAY);
+                    iTextSharp.text.BaseColor.Gray);
 
                     PdfPTable table1 = new PdfPTable(4);
                     table1.WidthPercentage = 100f;
@@ -1816,7 +1816,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                     PdfPTable table4 = new PdfPTable(4);
                     iTextSharp.text.pdf.BaseFont bfResumeHeading = iTextSharp.text.pdf.BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
                     Font FONTResumeHeading = new Font(bfResumeHeading, 9, 1,
-                    new iTextSharp.text.Color(128, 0, 0));
+                    new iTextSharp.text.BaseColor(128, 0, 0));
 
                     //for header lables
                     for (int j = 0; j < dtblTable.Columns.Count; j++)
@@ -1834,7 +1834,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                  iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                     Font FONTResumeBody = new Font(bfResumeBody, 9, 1,
-                    new iTextSharp.text.Color(17, 68, 17));
+                    new iTextSharp.text.BaseColor(17, 68, 17));
 
                     for (int j = 0; j < dtblTable.Rows.Count; j++)
                     {
@@ -1907,7 +1907,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
    iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                     Font FONTContent = new Font(bFont, 9, 1,
-                    new iTextSharp.text.Color(125, 0, 0));
+                    new iTextSharp.text.BaseColor(125, 0, 0));
 
                     Paragraph p6 = new Paragraph();
                     p6.Alignment = Element.ALIGN_LEFT;
@@ -1933,7 +1933,7 @@ iTextSharp.text.pdf.BaseFont.CP1252,
 iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                     Font FONTResumeHeadingCP = new Font(bfResumeHeadingCopyright, 9, 1,
-                    new iTextSharp.text.Color(108, 0, 108));
+                    new iTextSharp.text.BaseColor(108, 0, 108));
 
                     table.HorizontalAlignment = 2;
                     p6.Add(table);
@@ -1946,7 +1946,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                      iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                     Font orbitalFONT = new Font(orbitalData, 16, 1,
-                    iTextSharp.text.Color.GRAY);
+                    iTextSharp.text.BaseColor.Gray);
 
                     PdfPTable table1 = new PdfPTable(4);
                     table1.WidthPercentage = 100f;
@@ -1976,7 +1976,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                     PdfPTable table4 = new PdfPTable(4);
                     iTextSharp.text.pdf.BaseFont bfResumeHeading = iTextSharp.text.pdf.BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
                     Font FONTResumeHeading = new Font(bfResumeHeading, 9, 1,
-                    new iTextSharp.text.Color(128, 0, 0));
+                    new iTextSharp.text.BaseColor(128, 0, 0));
 
                     //for header lables
                     for (int j = 0; j < dtblTable.Columns.Count; j++)
@@ -1994,7 +1994,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                  iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                     Font FONTResumeBody = new Font(bfResumeBody, 9, 1,
-                    new iTextSharp.text.Color(17, 68, 17));
+                    new iTextSharp.text.BaseColor(17, 68, 17));
 
                     for (int j = 0; j < dtblTable.Rows.Count; j++)
                     {
