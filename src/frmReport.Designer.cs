@@ -193,7 +193,6 @@ namespace ReadCsv_Report1
             this.cmbDATE.Location = new System.Drawing.Point(143, 108);
             this.cmbDATE.Name = "cmbDATE";
             this.cmbDATE.Size = new System.Drawing.Size(161, 27);
-            this.cmbDATE.Sorted = true;
             this.cmbDATE.TabIndex = 5;
             this.cmbDATE.SelectedIndexChanged += new System.EventHandler(this.cmbDATE_SelectedIndexChanged);
             // 

@@ -29,9 +29,8 @@ namespace ReadCsv_Report1
         DataTable tblJobIds = new DataTable();
         private string fileName = "";
         /// <summary>
-        /// 1 until a fallback path in LoadCsv or LoadJobId sets it to 0. Nothing shown sets it back
-        /// to 1, so once a file falls back, every later load in this form instance copies 15
-        /// columns instead of 16.
+        /// Set to 1 by LoadCsv for each file read. A fallback path in LoadCsv or LoadJobId sets it
+        /// to 0, so the rest of the work on that file copies 15 columns instead of 16.
         /// </summary>
         int csvformat = 1;
         string whole_file = "";
@@ -88,6 +87,7 @@ namespace ReadCsv_Report1
             try
             {
                 bool checkFile = false;
+                csvformat = 1;
                 filereplaced = "";
                 //reads the file
                 ReplaceCode = "";
@@ -149,8 +149,8 @@ namespace ReadCsv_Report1
             }
             catch (Exception ex)
             {
-                // Any non-IO failure switches the whole form to the 15-column layout. LoadJobId
-                // and ViewReport read csvformat to pick how many columns to copy.
+                // Any non-IO failure switches this file to the 15-column layout. LoadJobId and
+                // ViewReport read csvformat to pick how many columns to copy.
                 csvformat = 0;
 
                 // csvformat was just set to 0, so the tab-only replacement runs and a null
@@ -341,8 +341,8 @@ namespace ReadCsv_Report1
                     cmbDATE.Items.Add("--Select--");
                     foreach (var obj in DISTINCTDates)
                     {
-                        // cmbDATE has Sorted set in the designer, so the list is shown in string
-                        // order, not the descending date order built above.
+                        // cmbDATE is not sorted, so the placeholder stays at index 0 and the dates
+                        // follow in the descending order built above.
                         cmbDATE.Items.Add(obj);
                     }
                     // Clears both weld-number lists before the date selection changes, so no weld
@@ -505,8 +505,7 @@ namespace ReadCsv_Report1
             catch (Exception ex) 
             {
                 tblJobId = new DataTable();
-                // From here on the form uses the 15-column layout, also for later loads in this
-                // instance.
+                // From here on this file uses the 15-column layout, until the next file is read.
                 csvformat = 0;
                 if (!string.IsNullOrEmpty(date))
                 {
@@ -569,10 +568,14 @@ namespace ReadCsv_Report1
                     var DISTINCTJobIds =
                         (from dRow in tblJobId.Rows.Cast<DataRow>().OrderBy(dRow => dRow["WELD NO"])
                          select dRow["WELD NO"]).Distinct();
+                    comboBox1.Items.Add("--Select--");
+                    comboBox2.Items.Add("--Select--");
                     foreach (object obj in DISTINCTJobIds)
                     {
                         cmbFromJobId.Items.Add(obj.ToString());
                         cmbToJobId.Items.Add(obj.ToString());
+                        comboBox1.Items.Add(obj.ToString());
+                        comboBox2.Items.Add(obj.ToString());
                     }
                     cmbFromJobId.Enabled = true;
                     comboBox1.Enabled = true;
