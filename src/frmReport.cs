@@ -2059,7 +2059,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                     ExportDataTableToPdf5Rows(finalData, fileName.ToString(), "Job Details");
                     if (cbxOpen.Checked)
                     {
-                        Process.Start(fileName);
+                        OpenFile(fileName);
                         this.WindowState = FormWindowState.Minimized;
                     }
                 }
@@ -2069,7 +2069,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                     ExportDataTableToPdf(finalData, fileName.ToString(), "Job Details");
                     if (cbxOpen.Checked)
                     {
-                        Process.Start(fileName);
+                        OpenFile(fileName);
                         this.WindowState = FormWindowState.Minimized;
                     }
                 }
@@ -2081,6 +2081,22 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
             finally
             {
 
+            }
+        }
+
+        /// <summary>
+        /// Opens the file with the program associated with its type. Mono's shell execute finds
+        /// xdg-open but never runs it, so on Linux the file is handed to xdg-open directly.
+        /// </summary>
+        private static void OpenFile(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", path);
+            }
+            else
+            {
+                Process.Start(path);
             }
         }
 
