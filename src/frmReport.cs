@@ -905,15 +905,15 @@ namespace ReadCsv_Report1
         /// Export used when rdBtnProcess1 is checked. Writes one report block per weld number from
         /// comboBox1 to comboBox2, two blocks per A4 page. Weld numbers with no rows in finalData
         /// are skipped. dtblTable and strHeader are not read as passed; dtblTable is reassigned per
-        /// weld.
+        /// weld. Returns false when the export fails; the error has then been shown.
         /// </summary>
-        private void ExportDataTableToPdf5Rows(DataTable dtblTable, string strPdfPath, string strHeader)
+        private bool ExportDataTableToPdf5Rows(DataTable dtblTable, string strPdfPath, string strHeader)
         {
+            System.IO.FileStream fs = null;
             try
             {
-                // OpenOrCreate does not truncate. Writing over an existing, longer file leaves its
-                // old trailing bytes after the new PDF.
-                System.IO.FileStream fs = new System.IO.FileStream(strPdfPath, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None);
+                // Create truncates an existing file of the same name.
+                fs = new System.IO.FileStream(strPdfPath, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None);
                 iTextSharp.text.Document document = new iTextSharp.text.Document();
                 document.SetPageSize(iTextSharp.text.PageSize.A4);
                 // Margins in points: left 5, right 5, top 50, bottom 10.
@@ -1315,10 +1315,17 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                 writer.Close();
                 fs.Close();
                 MessageBox.Show("CSV file is successfully exported to PDF.", "CSV Read", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return false;
+            }
+            finally
+            {
+                // Releases the file also when the export stops partway.
+                if (fs != null) fs.Close();
             }
         }
 
@@ -1327,11 +1334,12 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
         /// ExportDataTableToPdf5Rows, with two extra empty cells in the project table and lighter
         /// borders on the sector table.
         /// </summary>
-        private void ExportDataTableToPdf(DataTable dtblTable, string strPdfPath, string strHeader)
+        private bool ExportDataTableToPdf(DataTable dtblTable, string strPdfPath, string strHeader)
         {
+            System.IO.FileStream fs = null;
             try
             {
-                System.IO.FileStream fs = new System.IO.FileStream(strPdfPath, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None);
+                fs = new System.IO.FileStream(strPdfPath, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None);
                 iTextSharp.text.Document document = new iTextSharp.text.Document();
                 document.SetPageSize(iTextSharp.text.PageSize.A4);
                 document.SetMargins(5, 5, 50, 10);
@@ -1714,10 +1722,17 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                 writer.Close();
                 fs.Close();
                 MessageBox.Show("CSV file is successfully exported to PDF.", "CSV Read", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return false;
+            }
+            finally
+            {
+                // Releases the file also when the export stops partway.
+                if (fs != null) fs.Close();
             }
         }
 
@@ -2044,8 +2059,8 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
         /// <summary>
         /// Chooses the export by radio button. The PDF is written to the current directory under a
-        /// time-stamped name and, when cbxOpen is checked, opened with the program associated with
-        /// .pdf.
+        /// time-stamped name and, when it was written and cbxOpen is checked, opened with the
+        /// program associated with .pdf.
         /// </summary>
         private void btnExport_Click(object sender, EventArgs e)
         {
@@ -2053,11 +2068,11 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
             {
                 if (rdBtnProcess1.Checked)
                 {
-                    // "hh" is the 12-hour clock, so 09:05:03 and 21:05:03 on the same day give the
-                    // same name ending "_090503".
-                    fileName = "Report_"+ DateTime.Now.ToString("yyyyMMdd_hhmmss") + ".pdf";
-                    ExportDataTableToPdf5Rows(finalData, fileName.ToString(), "Job Details");
-                    if (cbxOpen.Checked)
+                    // "HH" is the 24-hour clock, so 09:05:03 and 21:05:03 on the same day give
+                    // names ending "_090503" and "_210503".
+                    fileName = "Report_"+ DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".pdf";
+                    bool exported = ExportDataTableToPdf5Rows(finalData, fileName.ToString(), "Job Details");
+                    if (exported && cbxOpen.Checked)
                     {
                         OpenFile(fileName);
                         this.WindowState = FormWindowState.Minimized;
@@ -2065,9 +2080,9 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                 }
                 else if(rdBtnProcess2.Checked)
                 {
-                    fileName = "Report_" + DateTime.Now.ToString("yyyyMMdd_hhmmss") + ".pdf";
-                    ExportDataTableToPdf(finalData, fileName.ToString(), "Job Details");
-                    if (cbxOpen.Checked)
+                    fileName = "Report_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".pdf";
+                    bool exported = ExportDataTableToPdf(finalData, fileName.ToString(), "Job Details");
+                    if (exported && cbxOpen.Checked)
                     {
                         OpenFile(fileName);
                         this.WindowState = FormWindowState.Minimized;
