@@ -351,7 +351,7 @@ namespace ReadCsv_Report1
             this.Text = "CSV Process- Contoso Welding Co.";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmReport_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmReport_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmReport_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvReport)).EndInit();
             this.grpReport.ResumeLayout(false);
             this.groupBox1.ResumeLayout(false);

@@ -64,7 +64,7 @@ namespace ReadCsv_Report1
         /// Fills the primary screen's working area. The grid and its group box are widened to
         /// match, e.g. a 1920-pixel-wide area gives the grid 1890 and the group box 1900.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmReport_Load(object sender, EventArgs e)
         {
             Location = Screen.PrimaryScreen.WorkingArea.Location;
             Size = Screen.PrimaryScreen.WorkingArea.Size;
