@@ -33,8 +33,8 @@ namespace ReadCsv_Report1
             this.cbxOpen = new System.Windows.Forms.CheckBox();
             this.grpReport = new System.Windows.Forms.GroupBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.comboBox2 = new System.Windows.Forms.ComboBox();
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.cmbToWeldNo = new System.Windows.Forms.ComboBox();
+            this.cmbFromWeldNo = new System.Windows.Forms.ComboBox();
             this.rdBtnProcess2 = new System.Windows.Forms.RadioButton();
             this.rdBtnProcess1 = new System.Windows.Forms.RadioButton();
             this.label1 = new System.Windows.Forms.Label();
@@ -98,8 +98,8 @@ namespace ReadCsv_Report1
             // groupBox1
             // 
             this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox1.Controls.Add(this.comboBox2);
-            this.groupBox1.Controls.Add(this.comboBox1);
+            this.groupBox1.Controls.Add(this.cmbToWeldNo);
+            this.groupBox1.Controls.Add(this.cmbFromWeldNo);
             this.groupBox1.Controls.Add(this.rdBtnProcess2);
             this.groupBox1.Controls.Add(this.rdBtnProcess1);
             this.groupBox1.Controls.Add(this.label1);
@@ -120,23 +120,23 @@ namespace ReadCsv_Report1
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "ENTER DETAILS";
             // 
-            // comboBox2
+            // cmbToWeldNo
             // 
-            this.comboBox2.FormattingEnabled = true;
-            this.comboBox2.Location = new System.Drawing.Point(513, 147);
-            this.comboBox2.Name = "comboBox2";
-            this.comboBox2.Size = new System.Drawing.Size(161, 27);
-            this.comboBox2.TabIndex = 29;
-            this.comboBox2.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
+            this.cmbToWeldNo.FormattingEnabled = true;
+            this.cmbToWeldNo.Location = new System.Drawing.Point(513, 147);
+            this.cmbToWeldNo.Name = "cmbToWeldNo";
+            this.cmbToWeldNo.Size = new System.Drawing.Size(161, 27);
+            this.cmbToWeldNo.TabIndex = 29;
+            this.cmbToWeldNo.SelectedIndexChanged += new System.EventHandler(this.cmbToWeldNo_SelectedIndexChanged);
             // 
-            // comboBox1
+            // cmbFromWeldNo
             // 
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Location = new System.Drawing.Point(143, 147);
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(161, 27);
-            this.comboBox1.TabIndex = 28;
-            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.cmbFromWeldNo.FormattingEnabled = true;
+            this.cmbFromWeldNo.Location = new System.Drawing.Point(143, 147);
+            this.cmbFromWeldNo.Name = "cmbFromWeldNo";
+            this.cmbFromWeldNo.Size = new System.Drawing.Size(161, 27);
+            this.cmbFromWeldNo.TabIndex = 28;
+            this.cmbFromWeldNo.SelectedIndexChanged += new System.EventHandler(this.cmbFromWeldNo_SelectedIndexChanged);
             // 
             // rdBtnProcess2
             // 
@@ -382,7 +382,7 @@ namespace ReadCsv_Report1
         private System.Windows.Forms.PictureBox pictureBox1;
         public System.Windows.Forms.RadioButton rdBtnProcess2;
         public System.Windows.Forms.RadioButton rdBtnProcess1;
-        private System.Windows.Forms.ComboBox comboBox1;
-        private System.Windows.Forms.ComboBox comboBox2;
+        private System.Windows.Forms.ComboBox cmbFromWeldNo;
+        private System.Windows.Forms.ComboBox cmbToWeldNo;
     }
 }

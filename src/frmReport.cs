@@ -377,21 +377,21 @@ namespace ReadCsv_Report1
                     string date = cmbDATE.SelectedItem.ToString();
                     dgvReport.DataSource = null;
 
-                    for (int i = 0; i < comboBox1.Items.Count; i++)
+                    for (int i = 0; i < cmbFromWeldNo.Items.Count; i++)
                     {
                         // Removing at i and then stepping i back keeps removing the first item
                         // until the list is empty.
-                        comboBox1.Items.RemoveAt(i);
+                        cmbFromWeldNo.Items.RemoveAt(i);
                         i--;
                     }
-                    comboBox1.Items.Clear();
+                    cmbFromWeldNo.Items.Clear();
 
-                    for (int i = 0; i < comboBox2.Items.Count; i++)
+                    for (int i = 0; i < cmbToWeldNo.Items.Count; i++)
                     {
-                        comboBox2.Items.RemoveAt(i);
+                        cmbToWeldNo.Items.RemoveAt(i);
                         i--;
                     }
-                    comboBox2.Items.Clear();
+                    cmbToWeldNo.Items.Clear();
                     LoadJobId(date);
                 }
             }
@@ -475,28 +475,28 @@ namespace ReadCsv_Report1
 
                     }
 
-                        // ResetControls clears comboBox1 and comboBox2, so the placeholders are
+                        // ResetControls clears cmbFromWeldNo and cmbToWeldNo, so the placeholders are
                         // added again below.
                         ResetControls();
                     List<int> jobIds = new List<int>();
 
-                    // Kept in the descending numeric order from the query. comboBox1 and comboBox2
+                    // In the descending numeric order from the query. cmbFromWeldNo and cmbToWeldNo
                     // are not sorted in the designer, so they show that order. cmbFromJobId and
                     // cmbToJobId are Sorted and reorder the same values as strings.
                     var DISTINCTJobIds =
                         (from dRow in tblJobId.Rows.Cast<DataRow>()
                          select Convert.ToString(dRow["WELD NO"])).Distinct();
-                    comboBox1.Items.Clear();
-                    comboBox1.Items.Add("--Select--");
-                    comboBox2.Items.Add("--Select--");
+                    cmbFromWeldNo.Items.Clear();
+                    cmbFromWeldNo.Items.Add("--Select--");
+                    cmbToWeldNo.Items.Add("--Select--");
                     foreach (string obj in DISTINCTJobIds)
                     {
                         cmbFromJobId.Items.Add(obj);
                         cmbToJobId.Items.Add(obj);
-                        comboBox1.Items.Add(obj);
-                        comboBox2.Items.Add(obj);
+                        cmbFromWeldNo.Items.Add(obj);
+                        cmbToWeldNo.Items.Add(obj);
                     }
-                    comboBox1.Enabled = true;
+                    cmbFromWeldNo.Enabled = true;
                     // ViewReport reads this table, so the weld range is always applied inside the
                     // selected date.
                     tblJobIds = tblJobId;
@@ -568,18 +568,18 @@ namespace ReadCsv_Report1
                     var DISTINCTJobIds =
                         (from dRow in tblJobId.Rows.Cast<DataRow>().OrderBy(dRow => dRow["WELD NO"])
                          select dRow["WELD NO"]).Distinct();
-                    comboBox1.Items.Add("--Select--");
-                    comboBox2.Items.Add("--Select--");
+                    cmbFromWeldNo.Items.Add("--Select--");
+                    cmbToWeldNo.Items.Add("--Select--");
                     foreach (object obj in DISTINCTJobIds)
                     {
                         cmbFromJobId.Items.Add(obj.ToString());
                         cmbToJobId.Items.Add(obj.ToString());
-                        comboBox1.Items.Add(obj.ToString());
-                        comboBox2.Items.Add(obj.ToString());
+                        cmbFromWeldNo.Items.Add(obj.ToString());
+                        cmbToWeldNo.Items.Add(obj.ToString());
                     }
                     cmbFromJobId.Enabled = true;
-                    comboBox1.Enabled = true;
-                    comboBox1.SelectedIndex = 0;
+                    cmbFromWeldNo.Enabled = true;
+                    cmbFromWeldNo.SelectedIndex = 0;
                     tblJobIds = tblJobId;
                 }
             }
@@ -635,7 +635,7 @@ namespace ReadCsv_Report1
         }
 
         /// <summary>
-        /// Copies the rows of tblJobIds whose weld number lies between comboBox1 and comboBox2,
+        /// Copies the rows of tblJobIds whose weld number lies between cmbFromWeldNo and cmbToWeldNo,
         /// both ends included, into finalData, binds it to the grid and enables export.
         /// </summary>
         private void ViewReport()
@@ -648,8 +648,8 @@ namespace ReadCsv_Report1
                 // 17-column file always gets "Columns does not match."
                 if (numberOfColumns < 17)
                 {
-                    int indexFromId = Convert.ToInt32(comboBox1.SelectedItem);
-                    int indexToId = Convert.ToInt32(comboBox2.SelectedItem);
+                    int indexFromId = Convert.ToInt32(cmbFromWeldNo.SelectedItem);
+                    int indexToId = Convert.ToInt32(cmbToWeldNo.SelectedItem);
                     // Get the, number of rows and columns.
                     int columns = tblJobIds.Columns.Count;
                     int rows = tblJobIds.Rows.Count;
@@ -903,7 +903,7 @@ namespace ReadCsv_Report1
 
         /// <summary>
         /// Export used when rdBtnProcess1 is checked. Writes one report block per weld number from
-        /// comboBox1 to comboBox2, two blocks per A4 page. Weld numbers with no rows in finalData
+        /// cmbFromWeldNo to cmbToWeldNo, two per A4 page. Weld numbers with no rows in finalData
         /// are skipped. dtblTable and strHeader are not read as passed; dtblTable is reassigned per
         /// weld. Returns false when the export fails; the error has then been shown.
         /// </summary>
@@ -923,8 +923,8 @@ namespace ReadCsv_Report1
                 document.Open();
 
                 int reportCount = 0;
-                int start = Convert.ToInt32(comboBox1.SelectedItem);
-                int end = Convert.ToInt32(comboBox2.SelectedItem);
+                int start = Convert.ToInt32(cmbFromWeldNo.SelectedItem);
+                int end = Convert.ToInt32(cmbToWeldNo.SelectedItem);
 
                 // Steps through every integer in the range, not only the weld numbers present,
                 // e.g. 3 to 6 with no weld 5 writes three blocks.
@@ -1348,8 +1348,8 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                 document.Open();
 
                 int reportCount = 0;
-                int start = Convert.ToInt32(comboBox1.SelectedItem);
-                int end = Convert.ToInt32(comboBox2.SelectedItem);
+                int start = Convert.ToInt32(cmbFromWeldNo.SelectedItem);
+                int end = Convert.ToInt32(cmbToWeldNo.SelectedItem);
 
                 for (int i = start; i <= end; i++)
                 {
@@ -1749,7 +1749,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                 document.Open();
 
                 // The range comes from the hidden cmbFromJobId and cmbToJobId lists, not from
-                // comboBox1 and comboBox2.
+                // cmbFromWeldNo and cmbToWeldNo.
                 int start = Convert.ToInt32(cmbFromJobId.SelectedItem);
                 int end = Convert.ToInt32(cmbToJobId.SelectedItem);
 
@@ -2123,12 +2123,12 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
         {
             try
             {
-                comboBox1.Items.Clear();
+                cmbFromWeldNo.Items.Clear();
 
-                comboBox2.Items.Clear();
+                cmbToWeldNo.Items.Clear();
 
-                comboBox1.Enabled = true;
-                comboBox2.Enabled = false;
+                cmbFromWeldNo.Enabled = true;
+                cmbToWeldNo.Enabled = false;
                 dgvReport.DataSource = null;
             }
             catch (Exception ex)
@@ -2139,10 +2139,10 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
         private void ResetAllControls()
         {
-            comboBox1.Items.Clear();
-            comboBox2.Items.Clear();
-            comboBox1.Enabled = false;
-            comboBox2.Enabled = false;
+            cmbFromWeldNo.Items.Clear();
+            cmbToWeldNo.Items.Clear();
+            cmbFromWeldNo.Enabled = false;
+            cmbToWeldNo.Enabled = false;
             btnExport.Enabled = false;
             cbxOpen.Enabled = false;
             dgvReport.DataSource = null;
@@ -2151,8 +2151,8 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
             cmbDATE.Items.Add("--Select--");
             cmbDATE.SelectedIndex = 0;
            
-            comboBox1.Items.Add("--Select--");
-            comboBox2.Items.Add("--Select--");
+            cmbFromWeldNo.Items.Add("--Select--");
+            cmbToWeldNo.Items.Add("--Select--");
         }
 
         /// <summary>
@@ -2285,8 +2285,8 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
         {
             txtFileName.Text = "";
             cmbDATE.SelectedIndex = -1;
-            comboBox1.SelectedIndex = -1;
-            comboBox2.SelectedIndex = -1;
+            cmbFromWeldNo.SelectedIndex = -1;
+            cmbToWeldNo.SelectedIndex = -1;
             dgvReport.DataSource = null;
             rdBtnProcess1.Checked = true;
             rdBtnProcess2.Checked = false;
@@ -2322,11 +2322,11 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
         /// Any choice, including the placeholder at index 0, enables the "to" list and clears the
         /// grid until both bounds are set.
         /// </summary>
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbFromWeldNo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (comboBox1.SelectedIndex >=0)
+            if (cmbFromWeldNo.SelectedIndex >=0)
             {
-                comboBox2.Enabled = true;
+                cmbToWeldNo.Enabled = true;
                 btnExport.Enabled = false;
                 cbxOpen.Enabled = false;
                 dgvReport.DataSource = null;
@@ -2334,16 +2334,16 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
         }
 
-        private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbToWeldNo_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
-                if (comboBox1.SelectedIndex >=0 && comboBox2.SelectedIndex >=0)
+                if (cmbFromWeldNo.SelectedIndex >=0 && cmbToWeldNo.SelectedIndex >=0)
                 {
                     // Both bounds are compared as numbers, and an equal pair selects one weld. A
                     // non-numeric item such as the placeholder throws FormatException, shown by
                     // the catch below.
-                    if (Convert.ToInt32(comboBox2.SelectedItem) >= Convert.ToInt32(comboBox1.SelectedItem))
+                    if (Convert.ToInt32(cmbToWeldNo.SelectedItem) >= Convert.ToInt32(cmbFromWeldNo.SelectedItem))
                     {
                         ViewReport();
                     }

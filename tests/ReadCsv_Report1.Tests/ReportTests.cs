@@ -60,8 +60,8 @@ namespace ReadCsv_Report1.Tests
             {
                 Ui.Browse(report, Ui.Data("job16.csv"));
                 Assert.Empty(Ui.Choose(report, "2026-12-02", null, null));
-                Assert.Equal(new[] { "--Select--", "10", "3" }, Items(report, "comboBox1"));
-                Assert.Equal(new[] { "--Select--", "10", "3" }, Items(report, "comboBox2"));
+                Assert.Equal(new[] { "--Select--", "10", "3" }, Items(report, "cmbFromWeldNo"));
+                Assert.Equal(new[] { "--Select--", "10", "3" }, Items(report, "cmbToWeldNo"));
             }
         }
 
@@ -73,9 +73,9 @@ namespace ReadCsv_Report1.Tests
                 Ui.Browse(report, Ui.Data("job16.csv"));
                 Ui.Choose(report, "2026-12-02", null, null);
                 Ui.Choose(report, "2026-12-01", null, null);
-                Assert.Equal(new[] { "--Select--", "2", "1" }, Items(report, "comboBox1"));
+                Assert.Equal(new[] { "--Select--", "2", "1" }, Items(report, "cmbFromWeldNo"));
                 Ui.Choose(report, "2026-12-02", null, null);
-                Assert.Equal(new[] { "--Select--", "10", "3" }, Items(report, "comboBox1"));
+                Assert.Equal(new[] { "--Select--", "10", "3" }, Items(report, "cmbFromWeldNo"));
             }
         }
 
@@ -189,7 +189,7 @@ namespace ReadCsv_Report1.Tests
                 Ui.Choose(report, "2026-12-02", "3", "10");
                 Assert.Empty(Ui.Messages(() => Ui.Get<Button>(report, "btnClear").PerformClick()));
                 Assert.Equal("", Ui.Get<TextBox>(report, "txtFileName").Text);
-                foreach (string list in new[] { "cmbDATE", "comboBox1", "comboBox2" })
+                foreach (string list in new[] { "cmbDATE", "cmbFromWeldNo", "cmbToWeldNo" })
                 {
                     Assert.Equal(-1, Ui.Get<ComboBox>(report, list).SelectedIndex);
                     Assert.Equal("", Ui.Get<ComboBox>(report, list).Text);

@@ -63,8 +63,8 @@ namespace ReadCsv_Report1.Tests
             return Messages(() =>
             {
                 Get<ComboBox>(report, "cmbDATE").SelectedItem = date;
-                Get<ComboBox>(report, "comboBox1").SelectedItem = from;
-                Get<ComboBox>(report, "comboBox2").SelectedItem = to;
+                Get<ComboBox>(report, "cmbFromWeldNo").SelectedItem = from;
+                Get<ComboBox>(report, "cmbToWeldNo").SelectedItem = to;
             });
         }
 
