@@ -108,13 +108,13 @@ namespace ReadCsv_Report1
                     // Every "\n" is now "\r", so a "\r\n" line end gives "\r\r".
                     // RemoveEmptyEntries then drops the empty piece between them, and blank lines
                     // as well.
-                    string[] @split = whole_file.Split(new char[] { '\r' }, StringSplitOptions.RemoveEmptyEntries);
-                    @split = @split.Select(x => x.Replace("\t", ",")).ToArray();
+                    string[] lines = whole_file.Split(new char[] { '\r' }, StringSplitOptions.RemoveEmptyEntries);
+                    lines = lines.Select(x => x.Replace("\t", ",")).ToArray();
                     //find number of rows
-                    int rows = @split.Length;
+                    int rows = lines.Length;
                     //find number of cols
-                    string[] @firstrowcolumns = @split[0].Split(new char[] { ',' });
-                    int cols = @firstrowcolumns.Length;
+                    string[] firstrowcolumns = lines[0].Split(new char[] { ',' });
+                    int cols = firstrowcolumns.Length;
                     // The last field of the header is dropped on the assumption that each row ends
                     // with a separator, e.g. "A,B,C," splits into 4 parts and gives 3 columns.
                     // Every later row must have at least this many fields; a shorter row throws
@@ -126,7 +126,7 @@ namespace ReadCsv_Report1
                     for (int i = 0; i < rows; i++)
                     {
                         //row array data
-                        string[] rowcoldata = @split[i].Split(new char[] { ',' });
+                        string[] rowcoldata = lines[i].Split(new char[] { ',' });
                         //iterate over cols
                         for (int x = 0; x < cols; x++)
                         {
@@ -751,7 +751,7 @@ namespace ReadCsv_Report1
         /// "label :" in bold Helvetica, odd columns as the value in Times. The last row is printed
         /// after one blank row. data must hold at least one row; with none, Rows[-1] throws.
         /// </summary>
-        public static iTextSharp.text.pdf.PdfPTable createHaderData(int numCol, DataTable data)
+        public static iTextSharp.text.pdf.PdfPTable createHeaderData(int numCol, DataTable data)
         {
             iTextSharp.text.pdf.PdfPTable table = new iTextSharp.text.pdf.PdfPTable(numCol);
 
@@ -1069,8 +1069,8 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         // "14:30" as "02:30 PM". A value with seconds such as "14:30:00" throws
                         // FormatException and ends the export at the catch below.
                         DateTime timeB = DateTime.ParseExact(timeA, "H:m", null, DateTimeStyles.None);
-                        string disaplayTime = timeB.ToString("hh:mm tt", CultureInfo.InvariantCulture);
-                        dRow[1] = disaplayTime;
+                        string displayTime = timeB.ToString("hh:mm tt", CultureInfo.InvariantCulture);
+                        dRow[1] = displayTime;
 
                         data.Rows.Add(dRow);
                         dRow = data.NewRow();
@@ -1122,7 +1122,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                         data.Rows.Add(dRow);
                         PdfPTable table2 = new PdfPTable(2);
-                        table2 = createHaderData(2, data);
+                        table2 = createHeaderData(2, data);
 
                         table2.HorizontalAlignment = 0;
                         p4.Add(table);
@@ -1491,8 +1491,8 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         string timeA = ww.TIME;
 
                         DateTime timeB = DateTime.ParseExact(timeA, "H:m", null, DateTimeStyles.None);
-                        string disaplayTime = timeB.ToString("hh:mm tt", CultureInfo.InvariantCulture);
-                        dRow[1] = disaplayTime;
+                        string displayTime = timeB.ToString("hh:mm tt", CultureInfo.InvariantCulture);
+                        dRow[1] = displayTime;
 
                         data.Rows.Add(dRow);
                         dRow = data.NewRow();
@@ -1544,7 +1544,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                         data.Rows.Add(dRow);
                         PdfPTable table2 = new PdfPTable(2);
-                        table2 = createHaderData(2, data);
+                        table2 = createHeaderData(2, data);
 
                         table2.HorizontalAlignment = 0;
                         p4.Add(table);
