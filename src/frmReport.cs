@@ -68,7 +68,7 @@ namespace ReadCsv_Report1
         {
             Location = Screen.PrimaryScreen.WorkingArea.Location;
             Size = Screen.PrimaryScreen.WorkingArea.Size;
-            int width = Convert.ToInt32(Screen.PrimaryScreen.WorkingArea.Size.Width);
+            int width = Screen.PrimaryScreen.WorkingArea.Width;
             dgvReport.Width = width - 30;
             grpReport.Width = width - 20;
             // Adds the "--Select--" placeholder to cmbDATE and selects it. The
@@ -436,14 +436,14 @@ namespace ReadCsv_Report1
                         // path.
                         for (int i = 0; i < 16; i++)
                         {
-                            tblJobId.Columns.Add(columnNames[i].ToString(), typeof(string));
+                            tblJobId.Columns.Add(columnNames[i], typeof(string));
                         }
                     }
                     else
                     {
                         for (int i = 0; i < 15; i++)
                         {
-                            tblJobId.Columns.Add(columnNames[i].ToString(), typeof(string));
+                            tblJobId.Columns.Add(columnNames[i], typeof(string));
                         }
                     }
 
@@ -518,7 +518,7 @@ namespace ReadCsv_Report1
                     {
                         for (int i = 0; i < 16; i++)
                         {
-                            tblJobId.Columns.Add(columnNames[i].ToString(), typeof(string));
+                            tblJobId.Columns.Add(columnNames[i], typeof(string));
 
 
                         }
@@ -527,7 +527,7 @@ namespace ReadCsv_Report1
                     {
                         for (int i = 0; i < 15; i++)
                         {
-                            tblJobId.Columns.Add(columnNames[i].ToString(), typeof(string));
+                            tblJobId.Columns.Add(columnNames[i], typeof(string));
 
                         }
                     }
@@ -670,7 +670,7 @@ namespace ReadCsv_Report1
                     // With csvformat 0 and a 16-column file, the 16th column stays DBNull.
                     for (int i = 0; i < columnNames.Count(); i++)
                     {                        
-                        finalData.Columns.Add(columnNames[i].ToString(), typeof(string));
+                        finalData.Columns.Add(columnNames[i], typeof(string));
                     }
 
                     if (csvformat == 1)
@@ -850,7 +850,7 @@ namespace ReadCsv_Report1
             // OPERATOR CODE must parse as an Int32; otherwise FormatException stops the whole
             // export in the caller's catch.
             int OperatorCode = Convert.ToInt32(opCode.OpCode);
-            string operatorName = GetOperatorName(Convert.ToInt32(OperatorCode));
+            string operatorName = GetOperatorName(OperatorCode);
 
             iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell();
 
@@ -2071,7 +2071,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                     // "HH" is the 24-hour clock, so 09:05:03 and 21:05:03 on the same day give
                     // names ending "_090503" and "_210503".
                     fileName = "Report_"+ DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".pdf";
-                    bool exported = ExportDataTableToPdf5Rows(finalData, fileName.ToString(), "Job Details");
+                    bool exported = ExportDataTableToPdf5Rows(finalData, fileName, "Job Details");
                     if (exported && cbxOpen.Checked)
                     {
                         OpenFile(fileName);
@@ -2081,7 +2081,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                 else if(rdBtnProcess2.Checked)
                 {
                     fileName = "Report_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".pdf";
-                    bool exported = ExportDataTableToPdf(finalData, fileName.ToString(), "Job Details");
+                    bool exported = ExportDataTableToPdf(finalData, fileName, "Job Details");
                     if (exported && cbxOpen.Checked)
                     {
                         OpenFile(fileName);
