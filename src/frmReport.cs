@@ -236,11 +236,6 @@ namespace ReadCsv_Report1
                         throw new FormatException("File format not supported. Please select '.csv' file.");
                     }
                     // Create new DataTable instance.
-                    if (dataValues != null)
-                    {
-                        dataValues = null;
-                    }
-
                     // LoadCSVFile adds one column per header field. A table reused from an earlier
                     // load would already hold those names, and Columns.Add would then throw
                     // DuplicateNameException.
@@ -418,7 +413,6 @@ namespace ReadCsv_Report1
                   
             try
             {
-                tblJobId = new DataTable();
                 if (!string.IsNullOrEmpty(date))
                 {
                     // OrderByDescending runs over all rows before the where filter. A non-numeric
@@ -451,11 +445,10 @@ namespace ReadCsv_Report1
                     {
                         foreach (var d in data)
                         {
-                            var r = d;
                             DataRow dRow = tblJobId.NewRow();
                             for (int i = 0; i < 16; i++)
                             {
-                                dRow[i] = r[i];
+                                dRow[i] = d[i];
                             }
                             tblJobId.Rows.Add(dRow);
                         }
@@ -464,11 +457,10 @@ namespace ReadCsv_Report1
                     {
                         foreach (var d in data)
                         {
-                            var r = d;
                             DataRow dRow = tblJobId.NewRow();
                             for (int i = 0; i < 15; i++)
                             {
-                                dRow[i] = r[i];
+                                dRow[i] = d[i];
                             }
                             tblJobId.Rows.Add(dRow);
                         }
@@ -536,11 +528,10 @@ namespace ReadCsv_Report1
                     {
                         foreach (var d in data)
                         {
-                            var r = d;
                             DataRow dRow = tblJobId.NewRow();
                             for (int i = 0; i < 16; i++)
                             {
-                                dRow[i] = r[i];
+                                dRow[i] = d[i];
                             }
                             tblJobId.Rows.Add(dRow);
                         }
@@ -549,11 +540,10 @@ namespace ReadCsv_Report1
                     {
                         foreach (var d in data)
                         {
-                            var r = d;
                             DataRow dRow = tblJobId.NewRow();
                             for (int i = 0; i < 15; i++)
                             {
-                                dRow[i] = r[i];
+                                dRow[i] = d[i];
                             }
                             tblJobId.Rows.Add(dRow);
                         }
@@ -660,11 +650,6 @@ namespace ReadCsv_Report1
                                where Convert.ToInt32(myRow.Field<string>("WELD NO")) >= indexFromId && Convert.ToInt32(myRow.Field<string>("WELD NO")) <= indexToId
                                select myRow;
 
-                    if (finalData != null)
-                    {
-                        finalData = null;
-                    }
-                    
                     finalData = new DataTable();
                     // finalData gets every header column, but only the first 16 or 15 are filled.
                     // With csvformat 0 and a 16-column file, the 16th column stays DBNull.
@@ -677,11 +662,10 @@ namespace ReadCsv_Report1
                     {
                         foreach (var r in jobIdRows)
                         {
-                            var row = r;
                             DataRow dRow = finalData.NewRow();
                             for (int i = 0; i < 16; i++)
                             {
-                                dRow[i] = row[i];
+                                dRow[i] = r[i];
                             }
                             finalData.Rows.Add(dRow);
                         }
@@ -690,11 +674,10 @@ namespace ReadCsv_Report1
                     {
                         foreach (var r in jobIdRows)
                         {
-                            var row = r;
                             DataRow dRow = finalData.NewRow();
                             for (int i = 0; i < 15; i++)
                             {
-                                dRow[i] = row[i];
+                                dRow[i] = r[i];
                             }
                             finalData.Rows.Add(dRow);
                         }
@@ -761,7 +744,7 @@ namespace ReadCsv_Report1
             int[] widths = new int[] { 30, 50 };
             table.SetWidths(widths);
             string cellText;
-            iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell();
+            iTextSharp.text.pdf.PdfPCell cell;
             
             BaseFont bf = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
             iTextSharp.text.pdf.BaseFont sData =
@@ -825,7 +808,6 @@ namespace ReadCsv_Report1
             // The ini file is read again on every call, once per exported weld.
             IniFile infFile = new IniFile("JobDetails.ini");
             string CUSTOMER_NAME = infFile.Read("CUSTOMER_NAME", null);
-            string WELDER_NAME = infFile.Read("WELDER_NAME", null);
             string ORBITAL_HEAD_TYPE = infFile.Read("ORBITAL_HEAD_TYPE", null);
             string POWER_SOURCE = infFile.Read("POWER_SOURCE", null);
             string MACHINE_CODE = infFile.Read("MACHINE_CODE", null);
@@ -852,7 +834,7 @@ namespace ReadCsv_Report1
             int OperatorCode = Convert.ToInt32(opCode.OpCode);
             string operatorName = GetOperatorName(OperatorCode);
 
-            iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell();
+            iTextSharp.text.pdf.PdfPCell cell;
 
             BaseFont bf = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
             Font FONTName = new Font(bf, 9, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(125, 0, 0));
@@ -952,7 +934,6 @@ namespace ReadCsv_Report1
 
                     PdfPTable table = new PdfPTable(2);
                     table.WidthPercentage = 80;
-                    int[] headerwidths = new int[] { 30, 50 };
 
                     PdfPCell cell = new PdfPCell();
                     cell.AddElement(new Chunk("PROJECT DONE BY :", FONTContent));
@@ -969,7 +950,6 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                     new iTextSharp.text.BaseColor(108, 0, 108));
 
                     DataTable data = new DataTable();
-                    data = new DataTable();
 
                     var data1 = (from jobId
                                  in
@@ -1012,20 +992,12 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                             orbitalFONT = new Font(orbitalData, 15, 1, iTextSharp.text.BaseColor.Gray);
                         }
 
-                        PdfPTable table1 = new PdfPTable(2);
-                        table1.WidthPercentage = 80f;
-                        table1.SetWidths(headerwidths);
-
-                        data = new DataTable();
-                        // createJobDetails returns its own 30:50 table, so this replaces the
-                        // table1 set up just above.
-                        table1 = createJobDetails(2, data, i);
+                        PdfPTable table1 = createJobDetails(2, data, i);
                         table1.HorizontalAlignment = 0;
                         p3.Add(table);
 
                         Paragraph p4 = new Paragraph();
                         p4.Alignment = Element.ALIGN_MIDDLE;
-                        data = new DataTable();
                         data.Columns.Add("Tag");
                         data.Columns.Add("Value");
                         // Distinct compares every listed field. If rows of one weld differ in any
@@ -1121,8 +1093,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         dRow[1] = ww.LOW_PULSE;
 
                         data.Rows.Add(dRow);
-                        PdfPTable table2 = new PdfPTable(2);
-                        table2 = createHeaderData(2, data);
+                        PdfPTable table2 = createHeaderData(2, data);
 
                         table2.HorizontalAlignment = 0;
                         p4.Add(table);
@@ -1374,7 +1345,6 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                     PdfPTable table = new PdfPTable(2);
                     table.WidthPercentage = 80;
-                    int[] headerwidths = new int[] { 30, 50 };
 
                     PdfPCell cell = new PdfPCell();
                     cell.AddElement(new Chunk("PROJECT DONE BY :", FONTContent));
@@ -1391,7 +1361,6 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                     new iTextSharp.text.BaseColor(108, 0, 108));
 
                     DataTable data = new DataTable();
-                    data = new DataTable();
 
                     var data1 = (from jobId
                                  in
@@ -1442,18 +1411,12 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                             orbitalFONT = new Font(orbitalData, 15, 1, iTextSharp.text.BaseColor.Gray);
                         }
 
-                        PdfPTable table1 = new PdfPTable(2);
-                        table1.WidthPercentage = 80f;
-                        table1.SetWidths(headerwidths);
-
-                        data = new DataTable();
-                        table1 = createJobDetails(2, data, i);
+                        PdfPTable table1 = createJobDetails(2, data, i);
                         table1.HorizontalAlignment = 0;
                         p3.Add(table);
 
                         Paragraph p4 = new Paragraph();
                         p4.Alignment = Element.ALIGN_MIDDLE;
-                        data = new DataTable();
                         data.Columns.Add("Tag");
                         data.Columns.Add("Value");
                         var data2 = (from jobId in finalData.Rows.Cast<DataRow>().OrderBy(jobId => jobId["WELD NO"])
@@ -1543,8 +1506,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         dRow[1] = ww.LOW_PULSE;
 
                         data.Rows.Add(dRow);
-                        PdfPTable table2 = new PdfPTable(2);
-                        table2 = createHeaderData(2, data);
+                        PdfPTable table2 = createHeaderData(2, data);
 
                         table2.HorizontalAlignment = 0;
                         p4.Add(table);
@@ -2166,11 +2128,10 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
             System.Data.DataSet ds = new DataSet();
             ds.ReadXml(@"Data.xml");
 
-            System.Data.DataTable dt = new DataTable();
             string OperatorName = "";
             if (ds.Tables.Count > 0)
             {
-                dt = ds.Tables[0];
+                System.Data.DataTable dt = ds.Tables[0];
                 var data =
                  from opName in dt.Rows.Cast<DataRow>()
                  where opName.Field<string>("ID") == (i.ToString())
