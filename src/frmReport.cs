@@ -470,7 +470,6 @@ namespace ReadCsv_Report1
                         // ResetControls clears cmbFromWeldNo and cmbToWeldNo, so the placeholders are
                         // added again below.
                         ResetControls();
-                    List<int> jobIds = new List<int>();
 
                     // In the descending numeric order from the query. cmbFromWeldNo and cmbToWeldNo
                     // are not sorted in the designer, so they show that order. cmbFromJobId and
@@ -553,7 +552,6 @@ namespace ReadCsv_Report1
 
 
                         ResetControls();
-                    List<int> jobIds = new List<int>();
 
                     var DISTINCTJobIds =
                         (from dRow in tblJobId.Rows.Cast<DataRow>().OrderBy(dRow => dRow["WELD NO"])
@@ -640,9 +638,6 @@ namespace ReadCsv_Report1
                 {
                     int indexFromId = Convert.ToInt32(cmbFromWeldNo.SelectedItem);
                     int indexToId = Convert.ToInt32(cmbToWeldNo.SelectedItem);
-                    // Get the, number of rows and columns.
-                    int columns = tblJobIds.Columns.Count;
-                    int rows = tblJobIds.Rows.Count;
 
                     // Inclusive numeric range, e.g. From 5 and To 7 keeps the rows of welds 5, 6
                     // and 7. Each weld may have several rows.
@@ -912,9 +907,6 @@ namespace ReadCsv_Report1
                 // e.g. 3 to 6 with no weld 5 writes three blocks.
                 for (int i = start; i <= end; i++)
                 {
-                    Paragraph p3 = new Paragraph();
-                    p3.Alignment = Element.ALIGN_LEFT;
-
                     iTextSharp.text.pdf.BaseFont bFont =
    iTextSharp.text.pdf.BaseFont.CreateFont(
    iTextSharp.text.pdf.BaseFont.HELVETICA,
@@ -924,13 +916,6 @@ namespace ReadCsv_Report1
                     // Style 1 is Font.BOLD.
                     Font FONTContent = new Font(bFont, 9, 1,
                     new iTextSharp.text.BaseColor(125, 0, 0));
-
-                    Paragraph p6 = new Paragraph();
-                    p6.Alignment = Element.ALIGN_LEFT;
-
-                    iTextSharp.text.Paragraph pInformation =
-               new iTextSharp.text.Paragraph(
-               new iTextSharp.text.Chunk("   ", FONTContent));
 
                     PdfPTable table = new PdfPTable(2);
                     table.WidthPercentage = 80;
@@ -961,11 +946,8 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                     // reportCount, so page pairing counts only printed welds.
                     if (data1.Count() > 0)
                     {
-                        var opCode = data1.First();
                         IniFile infFile = new IniFile("JobDetails.ini");
                         string WELDER_NAME = infFile.Read("WELDER_NAME", null);
-                        int OperatorCode = Convert.ToInt32(opCode.OPERATOR_CODE);
-                        string operatorName = GetOperatorName(Convert.ToInt32(OperatorCode));
 
                         cell = new PdfPCell();
                         // "PROJECT DONE BY" shows WELDER_NAME from the ini file. The operator
@@ -974,30 +956,10 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         cell.Border = 0;
                         table.AddCell(cell);
                         table.HorizontalAlignment = 0;
-                        p6.Add(table);
-
-                        iTextSharp.text.pdf.BaseFont orbitalData =
-                         iTextSharp.text.pdf.BaseFont.CreateFont(
-                         iTextSharp.text.pdf.BaseFont.TIMES_ROMAN,
-                         iTextSharp.text.pdf.BaseFont.CP1252,
-                         iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
-
-                        Font orbitalFONT;
-                        if (csvformat == 1)
-                        {
-                            orbitalFONT = new Font(orbitalData, 16, 1, iTextSharp.text.BaseColor.Gray);
-                        }
-                        else
-                        {
-                            orbitalFONT = new Font(orbitalData, 15, 1, iTextSharp.text.BaseColor.Gray);
-                        }
 
                         PdfPTable table1 = createJobDetails(2, data, i);
                         table1.HorizontalAlignment = 0;
-                        p3.Add(table);
 
-                        Paragraph p4 = new Paragraph();
-                        p4.Alignment = Element.ALIGN_MIDDLE;
                         data.Columns.Add("Tag");
                         data.Columns.Add("Value");
                         // Distinct compares every listed field. If rows of one weld differ in any
@@ -1096,7 +1058,6 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         PdfPTable table2 = createHeaderData(2, data);
 
                         table2.HorizontalAlignment = 0;
-                        p4.Add(table);
 
                         // One row per finalData row of this weld, with no Distinct, so every row
                         // of the weld appears in the DEGREE/SPEED/CURRENT table.
@@ -1233,16 +1194,11 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                         PdfPTable table2Header = new PdfPTable(1);
 
-                        cell = new PdfPCell();
                         // Left cell of table5 stacks three tables: project line, job details, then
                         // weld data. table4 fills the right cell.
                         table2Header.AddCell(table);
-                        cell.AddElement(new Chunk(""));
-
                         table2Header.AddCell(table1);
-                        cell.AddElement(new Chunk(""));
                         table2Header.AddCell(table2);
-                        cell.AddElement(new Chunk(""));
                         PdfPTable table5 = new PdfPTable(2);
                         table5.WidthPercentage = 95f;
                         table5.AddCell(table2Header);
@@ -1324,9 +1280,6 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                 for (int i = start; i <= end; i++)
                 {
-                    Paragraph p3 = new Paragraph();
-                    p3.Alignment = Element.ALIGN_LEFT;
-
                     iTextSharp.text.pdf.BaseFont bFont =
    iTextSharp.text.pdf.BaseFont.CreateFont(
    iTextSharp.text.pdf.BaseFont.HELVETICA,
@@ -1335,13 +1288,6 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                     Font FONTContent = new Font(bFont, 9, 1,
                     new iTextSharp.text.BaseColor(125, 0, 0));
-
-                    Paragraph p6 = new Paragraph();
-                    p6.Alignment = Element.ALIGN_LEFT;
-
-                    iTextSharp.text.Paragraph pInformation =
-               new iTextSharp.text.Paragraph(
-               new iTextSharp.text.Chunk("   ", FONTContent));
 
                     PdfPTable table = new PdfPTable(2);
                     table.WidthPercentage = 80;
@@ -1370,11 +1316,8 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                     if (data1.Count() > 0)
                     {
-                        var opCode = data1.First();
                         IniFile infFile = new IniFile("JobDetails.ini");
                         string WELDER_NAME = infFile.Read("WELDER_NAME", null);
-                        int OperatorCode = Convert.ToInt32(opCode.OPERATOR_CODE);
-                        string operatorName = GetOperatorName(Convert.ToInt32(OperatorCode));
 
                         cell = new PdfPCell();
                         cell.AddElement(new Chunk(WELDER_NAME, FONTResumeHeadingCP));
@@ -1393,30 +1336,10 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         table.AddCell(cell);
 
                         table.HorizontalAlignment = 0;
-                        p6.Add(table);
-
-                        iTextSharp.text.pdf.BaseFont orbitalData =
-                         iTextSharp.text.pdf.BaseFont.CreateFont(
-                         iTextSharp.text.pdf.BaseFont.TIMES_ROMAN,
-                         iTextSharp.text.pdf.BaseFont.CP1252,
-                         iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
-
-                        Font orbitalFONT;
-                        if (csvformat == 1)
-                        {
-                            orbitalFONT = new Font(orbitalData, 16, 1, iTextSharp.text.BaseColor.Gray);
-                        }
-                        else
-                        {
-                            orbitalFONT = new Font(orbitalData, 15, 1, iTextSharp.text.BaseColor.Gray);
-                        }
 
                         PdfPTable table1 = createJobDetails(2, data, i);
                         table1.HorizontalAlignment = 0;
-                        p3.Add(table);
 
-                        Paragraph p4 = new Paragraph();
-                        p4.Alignment = Element.ALIGN_MIDDLE;
                         data.Columns.Add("Tag");
                         data.Columns.Add("Value");
                         var data2 = (from jobId in finalData.Rows.Cast<DataRow>().OrderBy(jobId => jobId["WELD NO"])
@@ -1509,7 +1432,6 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         PdfPTable table2 = createHeaderData(2, data);
 
                         table2.HorizontalAlignment = 0;
-                        p4.Add(table);
 
                         var data3 = from jobId
                                        in
@@ -1638,14 +1560,9 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                         PdfPTable table2Header = new PdfPTable(1);
 
-                        cell = new PdfPCell();
                         table2Header.AddCell(table);
-                        cell.AddElement(new Chunk(""));
-
                         table2Header.AddCell(table1);
-                        cell.AddElement(new Chunk(""));
                         table2Header.AddCell(table2);
-                        cell.AddElement(new Chunk(""));
                         PdfPTable table5 = new PdfPTable(2);
                         table5.WidthPercentage = 95f;
                         table5.AddCell(table2Header);
