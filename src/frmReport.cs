@@ -913,8 +913,7 @@ namespace ReadCsv_Report1
    iTextSharp.text.pdf.BaseFont.CP1252,
    iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
-                    // Style 1 is Font.BOLD.
-                    Font FONTContent = new Font(bFont, 9, 1,
+                    Font FONTContent = new Font(bFont, 9, iTextSharp.text.Font.BOLD,
                     new iTextSharp.text.BaseColor(125, 0, 0));
 
                     PdfPTable table = new PdfPTable(2);
@@ -931,7 +930,7 @@ iTextSharp.text.pdf.BaseFont.TIMES_ROMAN,
 iTextSharp.text.pdf.BaseFont.CP1252,
 iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
-                    Font FONTResumeHeadingCP = new Font(bfResumeHeadingCopyright, 9, 1,
+                    Font FONTResumeHeadingCP = new Font(bfResumeHeadingCopyright, 9, iTextSharp.text.Font.BOLD,
                     new iTextSharp.text.BaseColor(108, 0, 108));
 
                     DataTable data = new DataTable();
@@ -955,10 +954,10 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         cell.AddElement(new Chunk(WELDER_NAME, FONTResumeHeadingCP));
                         cell.Border = 0;
                         table.AddCell(cell);
-                        table.HorizontalAlignment = 0;
+                        table.HorizontalAlignment = Element.ALIGN_LEFT;
 
                         PdfPTable table1 = createJobDetails(2, data, i);
-                        table1.HorizontalAlignment = 0;
+                        table1.HorizontalAlignment = Element.ALIGN_LEFT;
 
                         data.Columns.Add("Tag");
                         data.Columns.Add("Value");
@@ -1057,7 +1056,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         data.Rows.Add(dRow);
                         PdfPTable table2 = createHeaderData(2, data);
 
-                        table2.HorizontalAlignment = 0;
+                        table2.HorizontalAlignment = Element.ALIGN_LEFT;
 
                         // One row per finalData row of this weld, with no Distinct, so every row
                         // of the weld appears in the DEGREE/SPEED/CURRENT table.
@@ -1125,10 +1124,9 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                         PdfPTable table4 = new PdfPTable(4);
                         table4.WidthPercentage = 20f;
-                        // 2 is Element.ALIGN_RIGHT.
-                        table4.HorizontalAlignment = 2;
+                        table4.HorizontalAlignment = Element.ALIGN_RIGHT;
                         iTextSharp.text.pdf.BaseFont bfResumeHeading = iTextSharp.text.pdf.BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
-                        Font FONTResumeHeading = new Font(bfResumeHeading, 9, 1,
+                        Font FONTResumeHeading = new Font(bfResumeHeading, 9, iTextSharp.text.Font.BOLD,
                         new iTextSharp.text.BaseColor(128, 0, 0));
                         for (int j = 0; j < dtblTable.Columns.Count; j++)
                         {
@@ -1144,7 +1142,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                      iTextSharp.text.pdf.BaseFont.CP1252,
                      iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
-                        Font FONTResumeBody = new Font(bfResumeBody, 9, 1,
+                        Font FONTResumeBody = new Font(bfResumeBody, 9, iTextSharp.text.Font.BOLD,
                         new iTextSharp.text.BaseColor(17, 68, 17));
 
                         for (int j = 0; j < dtblTable.Rows.Count; j++)
@@ -1286,7 +1284,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
    iTextSharp.text.pdf.BaseFont.CP1252,
    iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
-                    Font FONTContent = new Font(bFont, 9, 1,
+                    Font FONTContent = new Font(bFont, 9, iTextSharp.text.Font.BOLD,
                     new iTextSharp.text.BaseColor(125, 0, 0));
 
                     PdfPTable table = new PdfPTable(2);
@@ -1303,7 +1301,7 @@ iTextSharp.text.pdf.BaseFont.TIMES_ROMAN,
 iTextSharp.text.pdf.BaseFont.CP1252,
 iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
-                    Font FONTResumeHeadingCP = new Font(bfResumeHeadingCopyright, 9, 1,
+                    Font FONTResumeHeadingCP = new Font(bfResumeHeadingCopyright, 9, iTextSharp.text.Font.BOLD,
                     new iTextSharp.text.BaseColor(108, 0, 108));
 
                     DataTable data = new DataTable();
@@ -1335,10 +1333,10 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         cell.Border = 0;
                         table.AddCell(cell);
 
-                        table.HorizontalAlignment = 0;
+                        table.HorizontalAlignment = Element.ALIGN_LEFT;
 
                         PdfPTable table1 = createJobDetails(2, data, i);
-                        table1.HorizontalAlignment = 0;
+                        table1.HorizontalAlignment = Element.ALIGN_LEFT;
 
                         data.Columns.Add("Tag");
                         data.Columns.Add("Value");
@@ -1431,7 +1429,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                         data.Rows.Add(dRow);
                         PdfPTable table2 = createHeaderData(2, data);
 
-                        table2.HorizontalAlignment = 0;
+                        table2.HorizontalAlignment = Element.ALIGN_LEFT;
 
                         var data3 = from jobId
                                        in
@@ -1495,9 +1493,9 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                         PdfPTable table4 = new PdfPTable(4);
                         table4.WidthPercentage = 20f;
-                        table4.HorizontalAlignment = 2;
+                        table4.HorizontalAlignment = Element.ALIGN_RIGHT;
                         iTextSharp.text.pdf.BaseFont bfResumeHeading = iTextSharp.text.pdf.BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
-                        Font FONTResumeHeading = new Font(bfResumeHeading, 9, 1,
+                        Font FONTResumeHeading = new Font(bfResumeHeading, 9, iTextSharp.text.Font.BOLD,
                         new iTextSharp.text.BaseColor(128, 0, 0));
                         for (int j = 0; j < dtblTable.Columns.Count; j++)
                         {
@@ -1512,7 +1510,7 @@ iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                      iTextSharp.text.pdf.BaseFont.CP1252,
                      iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
-                        Font FONTResumeBody = new Font(bfResumeBody, 9, 1,
+                        Font FONTResumeBody = new Font(bfResumeBody, 9, iTextSharp.text.Font.BOLD,
                         new iTextSharp.text.BaseColor(17, 68, 17));
 
                         for (int j = 0; j < dtblTable.Rows.Count; j++)
